@@ -10,6 +10,12 @@ public sealed class RegistrationState
     public static string SiteAddress = StringDecoder.DecodeString(-72729910);
 
     /// <summary>
+    /// Declared so that the fields above are set when first used, not before a method that uses
+    /// them starts: Mono sets them early otherwise, and a missing string escapes Launcher's catch.
+    /// </summary>
+    static RegistrationState() { }
+
+    /// <summary>
     /// Launcher opens the main form when either flag is true. A successful registration sets
     /// IsRegistered and clears NeedsRegistration.
     /// </summary>

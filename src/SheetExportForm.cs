@@ -212,13 +212,13 @@ public sealed class SheetExportForm : RadForm
                     // Passing false overwrites any existing file at the path instead of appending
                     // to it.
                     System.IO.TextWriter tw = new StreamWriter(txtPath.Text, false);
-                    // Dropping the final CRLF keeps the file from ending in a blank line. The
-                    // length test keeps both index reads in range.
+                    // Dropping the final line break, the same Environment.NewLine that ends each
+                    // row, keeps the file from ending in a blank line.
                     if (sFirstLine.Length > 2)
                     {
-                        if (CellValueHelper.CStr(sFirstLine[sFirstLine.Length - 2]) + CellValueHelper.CStr(sFirstLine[sFirstLine.Length - 1]) == "\r\n")
+                        if (sFirstLine.ToString().EndsWith(Environment.NewLine))
                         {
-                            sFirstLine = sFirstLine.Remove(sFirstLine.Length - 2, 2);
+                            sFirstLine = sFirstLine.Remove(sFirstLine.Length - Environment.NewLine.Length, Environment.NewLine.Length);
                         }
                     }
                     tw.Write(sFirstLine.ToString());
