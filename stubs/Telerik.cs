@@ -151,6 +151,12 @@ namespace Telerik.WinControls
             get { return HostedControl.Text; }
             set { HostedControl.Text = value; }
         }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            HostedControl.Focus();
+        }
     }
 }
 
