@@ -645,8 +645,9 @@ public sealed class MainForm : RadForm
 			processStartInfo.Arguments = "PRIRIREX_UTILS " + RegistrationState.ChildArguments + " " + RegistrationState.ProductName.Replace("Licencia Pro", string.Empty);
 			Process.Start(processStartInfo);
 		}
-		catch
+		catch (Exception ex)
 		{
+			MessageBox.Show(ex.Message, RegistrationState.ConfigKeyName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 	}
 

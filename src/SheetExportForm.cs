@@ -95,22 +95,22 @@ public sealed class SheetExportForm : RadForm
         for (int iSheet = 0; iSheet < mySheet.Sheets.Count; iSheet++)
         {
             string SheetName = CellValueHelper.CStr(mySheet.Sheets[iSheet].SheetName);
-            // For the two report types, a sheet whose name is ELK18A or ELKP90A matches whatever
-            // the list shows.
-            if (SheetName == cmbSheetName.Text || SheetName.ToUpper() == "ELK18A" || SheetName.ToUpper() == "ELKP90A")
+            // ELK18A leaves the list empty, so the chosen sheet is also matched on the type, which
+            // is its name in any case.
+            if (SheetName == cmbSheetName.Text || SheetName.ToUpper() == Type.ToUpper())
             {
                 FndSheet = true;
                 radProgressBar1.Visible = true;
                 // The bar runs from 1 to NonEmptyRowCount, while the row loop stops one short of
                 // that.
-                radProgressBar1.Maximum = mySheet.ActiveSheet.NonEmptyRowCount;
+                radProgressBar1.Maximum = mySheet.Sheets[iSheet].NonEmptyRowCount;
                 radProgressBar1.Minimum = 1;
                 radProgressBar1.Value1 = 1;
                 radProgressBar1.Refresh();
 
                 Application.DoEvents();
                 // Row 0 is never written. With 5 non-empty rows, rows 1 to 4 are exported.
-                for (int Rowindex = 1; Rowindex < mySheet.ActiveSheet.NonEmptyRowCount; Rowindex++)
+                for (int Rowindex = 1; Rowindex < mySheet.Sheets[iSheet].NonEmptyRowCount; Rowindex++)
                 {
                     radProgressBar1.Value1 = Rowindex;
                     // The label is refreshed and messages are pumped only every 10th row, which
@@ -124,23 +124,23 @@ public sealed class SheetExportForm : RadForm
                     if (Type.ToUpper() != "ELK18A" && Type.ToUpper() != "ELKP90A")
                     {
                         // A row is skipped only when all of columns 0 to 10 are empty.
-                        if (!(CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 0].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 1].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 2].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 3].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 4].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 5].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 6].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 7].Text) && CellValueHelper.Empty (mySheet.ActiveSheet.Cells[Rowindex, 8].Text) && CellValueHelper.Empty (mySheet.ActiveSheet.Cells[Rowindex, 9].Text) && CellValueHelper.Empty (mySheet.ActiveSheet.Cells[Rowindex, 10].Text)))
+                        if (!(CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 0].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 1].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 2].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 3].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 4].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 5].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 6].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 7].Text) && CellValueHelper.Empty (mySheet.Sheets[iSheet].Cells[Rowindex, 8].Text) && CellValueHelper.Empty (mySheet.Sheets[iSheet].Cells[Rowindex, 9].Text) && CellValueHelper.Empty (mySheet.Sheets[iSheet].Cells[Rowindex, 10].Text)))
                         {
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 0].Text.ToString().Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 1].Text.ToString().Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 2].Text.ToString().Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 0].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 1].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 2].Text.ToString().Replace(",", string.Empty).Trim() + ",");
                             // Numeric columns are cut toward zero, so 12.9 becomes "12" and -12.9
                             // becomes "-12". Commas are removed so the value cannot add a field.
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 3].Text)).ToString().Replace(",", string.Empty) + ",");
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 4].Text)).ToString().Replace(",", string.Empty) + ",");
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 5].Text)).ToString().Replace(",", string.Empty) + ",");
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 6].Text)).ToString().Replace(",", string.Empty) + ",");
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 7].Text)).ToString().Replace(",", string.Empty) + ",");
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 8].Text)).ToString().Replace(",", string.Empty) + ",");
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 9].Text)).ToString().Replace(",", string.Empty) + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 3].Text)).ToString().Replace(",", string.Empty) + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 4].Text)).ToString().Replace(",", string.Empty) + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 5].Text)).ToString().Replace(",", string.Empty) + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 6].Text)).ToString().Replace(",", string.Empty) + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 7].Text)).ToString().Replace(",", string.Empty) + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 8].Text)).ToString().Replace(",", string.Empty) + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 9].Text)).ToString().Replace(",", string.Empty) + ",");
                             // The last field has no trailing comma, so each line has exactly 11
                             // fields.
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 10].Text)).ToString().Replace(",", string.Empty));
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 10].Text)).ToString().Replace(",", string.Empty));
                             sFirstLine.Append(Environment.NewLine);
                         }
                     }
@@ -148,58 +148,58 @@ public sealed class SheetExportForm : RadForm
                     {
                         // Columns 0 to 3, 7 and 8 decide whether a row is skipped. Column 4 is
                         // written but not tested, and columns 5 and 6 are never exported.
-                        if (!(CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 0].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 1].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 2].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 3].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 7].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 8].Text)))
+                        if (!(CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 0].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 1].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 2].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 3].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 7].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 8].Text)))
                         {
 
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 0].Text)).ToString().Replace(",", string.Empty) + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 0].Text)).ToString().Replace(",", string.Empty) + ",");
                             // Fields are joined with bare commas and never quoted, so commas are
                             // removed from the text.
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 1].Text.ToString().Replace(",", string.Empty).Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 2].Text.ToString().Replace(",", string.Empty).Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 3].Text.ToString().Replace(",", string.Empty).Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 4].Text.ToString().Replace(",", string.Empty).Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 7].Text.ToString().Replace(",", string.Empty).Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 8].Text.ToString().Replace(",", string.Empty).Trim());
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 1].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 2].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 3].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 4].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 7].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 8].Text.ToString().Replace(",", string.Empty).Trim());
                             sFirstLine.Append(Environment.NewLine);
                         }
                     }
                     else if (Type.ToUpper() == "ELKP90A")
                     {
-                        if (!(CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 0].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 1].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 2].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 3].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 4].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 5].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 6].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 7].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 8].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 9].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 10].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 11].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 12].Text) && CellValueHelper.Empty(mySheet.ActiveSheet.Cells[Rowindex, 13].Text)))
+                        if (!(CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 0].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 1].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 2].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 3].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 4].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 5].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 6].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 7].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 8].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 9].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 10].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 11].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 12].Text) && CellValueHelper.Empty(mySheet.Sheets[iSheet].Cells[Rowindex, 13].Text)))
                         {
-                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.ActiveSheet.Cells[Rowindex, 0].Text)).ToString().Replace(",", string.Empty) + ",");                            
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 1].Text.ToString().Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 2].Text.ToString().Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 3].Text.ToString().Replace(",", string.Empty).Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 4].Text.ToString().Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 5].Text.ToString().Trim() + ",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 6].Text.ToString().Trim() + ",");
+                            sFirstLine.Append(System.Math.Truncate(CellValueHelper.VerifyNumber(mySheet.Sheets[iSheet].Cells[Rowindex, 0].Text)).ToString().Replace(",", string.Empty) + ",");                            
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 1].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 2].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 3].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 4].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 5].Text.ToString().Replace(",", string.Empty).Trim() + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 6].Text.ToString().Replace(",", string.Empty).Trim() + ",");
                             // Date columns are tested on Value rather than Text. An empty date
                             // still writes its comma, so later fields keep their position.
-                            if (CellValueHelper.CStr(mySheet.ActiveSheet.Cells[Rowindex, 7].Value) != string.Empty)
-                                sFirstLine.Append(CellValueHelper.CDte(mySheet.ActiveSheet.Cells[Rowindex, 7].Value).ToString("MM/dd/yyyy") + ",");
+                            if (CellValueHelper.CStr(mySheet.Sheets[iSheet].Cells[Rowindex, 7].Value) != string.Empty)
+                                sFirstLine.Append(CellValueHelper.CDte(mySheet.Sheets[iSheet].Cells[Rowindex, 7].Value).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + ",");
                             else
                                 sFirstLine.Append(",");
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 8].Text.ToString() + ",");
-                            if (CellValueHelper.CStr(mySheet.ActiveSheet.Cells[Rowindex, 9].Value) != string.Empty)
-                                sFirstLine.Append(CellValueHelper.CDte(mySheet.ActiveSheet.Cells[Rowindex, 9].Value).ToString("MM/dd/yyyy") + ",");
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 8].Text.ToString().Replace(",", string.Empty) + ",");
+                            if (CellValueHelper.CStr(mySheet.Sheets[iSheet].Cells[Rowindex, 9].Value) != string.Empty)
+                                sFirstLine.Append(CellValueHelper.CDte(mySheet.Sheets[iSheet].Cells[Rowindex, 9].Value).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + ",");
                             else
                                 sFirstLine.Append(",");
-                            if (CellValueHelper.CStr(mySheet.ActiveSheet.Cells[Rowindex, 10].Value) != string.Empty)
-                                sFirstLine.Append(CellValueHelper.CDte(mySheet.ActiveSheet.Cells[Rowindex, 10].Value).ToString("MM/dd/yyyy") + ",");
+                            if (CellValueHelper.CStr(mySheet.Sheets[iSheet].Cells[Rowindex, 10].Value) != string.Empty)
+                                sFirstLine.Append(CellValueHelper.CDte(mySheet.Sheets[iSheet].Cells[Rowindex, 10].Value).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + ",");
                             else
                                 sFirstLine.Append(",");
-                            if (CellValueHelper.CStr(mySheet.ActiveSheet.Cells[Rowindex, 11].Value) != string.Empty)
-                                sFirstLine.Append(CellValueHelper.CDte(mySheet.ActiveSheet.Cells[Rowindex, 11].Value).ToString("MM/dd/yyyy") + ",");
+                            if (CellValueHelper.CStr(mySheet.Sheets[iSheet].Cells[Rowindex, 11].Value) != string.Empty)
+                                sFirstLine.Append(CellValueHelper.CDte(mySheet.Sheets[iSheet].Cells[Rowindex, 11].Value).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + ",");
                             else
                                 sFirstLine.Append(",");
-                            if (CellValueHelper.CStr(mySheet.ActiveSheet.Cells[Rowindex, 12].Value) != string.Empty)
-                                sFirstLine.Append(CellValueHelper.CDte(mySheet.ActiveSheet.Cells[Rowindex, 12].Value).ToString("MM/dd/yyyy") + ",");
+                            if (CellValueHelper.CStr(mySheet.Sheets[iSheet].Cells[Rowindex, 12].Value) != string.Empty)
+                                sFirstLine.Append(CellValueHelper.CDte(mySheet.Sheets[iSheet].Cells[Rowindex, 12].Value).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + ",");
                             else
                                 sFirstLine.Append(",");
                             // Column 13 ends the line without a comma, giving 14 fields per
                             // ELKP90A row.
-                            sFirstLine.Append(mySheet.ActiveSheet.Cells[Rowindex, 13].Text.ToString());
+                            sFirstLine.Append(mySheet.Sheets[iSheet].Cells[Rowindex, 13].Text.ToString().Replace(",", string.Empty));
                             sFirstLine.Append(Environment.NewLine);
                         }
                     }                    
@@ -332,7 +332,7 @@ public sealed class SheetExportForm : RadForm
         this.btnFile.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnFile.DialogResult = System.Windows.Forms.DialogResult.OK;
+        this.btnFile.DialogResult = System.Windows.Forms.DialogResult.None;
         this.btnFile.Location = new System.Drawing.Point(501, 47);
         this.btnFile.Name = "btnFile";
         this.btnFile.Size = new System.Drawing.Size(83, 24);

@@ -748,7 +748,10 @@ public sealed class SheetValidationForm : RadForm
                             if (!CellValueHelper.fj(strValue))
                             {
                                 strType += CHK010V44(MyrowIdx, i, j, strValue);
-                                strType += CHK070V44(i, j, strValue);
+                                if (!strType.Trim().EndsWith(ErrorMark))
+                                {
+                                    strType += CHK070V44(i, j, strValue);
+                                }
                             }
                             else
                             {
@@ -807,7 +810,10 @@ public sealed class SheetValidationForm : RadForm
                             if (!CellValueHelper.fj(strValue))
                             {
                                 strType += CHK010V44(MyrowIdx, i, j, strValue);
-                                strType += CHK070V44(i, j, strValue);
+                                if (!strType.Trim().EndsWith(ErrorMark))
+                                {
+                                    strType += CHK070V44(i, j, strValue);
+                                }
                             }
                             else
                             {
@@ -967,7 +973,10 @@ public sealed class SheetValidationForm : RadForm
                         if (!CellValueHelper.fj(strValue))
                         {
                             strType += CHK001V44(i, j, strValue);
-                            strType += CHK070V44(i, j, strValue);
+                            if (!strType.Trim().EndsWith(ErrorMark))
+                            {
+                                strType += CHK070V44(i, j, strValue);
+                            }
                         }
                         else
                         {
@@ -982,10 +991,6 @@ public sealed class SheetValidationForm : RadForm
                     if (!strType.Trim().EndsWith(ErrorMark))
                     {
                         strType += DEPTCHKV44(MyrowIdx, i, j, strValue);
-                    }
-                    else
-                    {
-                        CellMatching(i, j, strValue);
                     }
 
                 }
@@ -1018,6 +1023,17 @@ public sealed class SheetValidationForm : RadForm
                     if (!strType.Trim().EndsWith(ErrorMark))
                     {
                         strType += DEPTCHKV44(MyrowIdx, i, j, strValue);
+                    }
+                }
+                else if (j == 18 || j == 20 || j == 21 || j == 22 || j == 23)
+                {
+                    if (!CellValueHelper.fj(strValue))
+                    {
+                        strType += CheckDateOrder(i, j, strValue);
+                    }
+                    else
+                    {
+                        CellMatching(i, j, strValue);
                     }
                 }
                 else
