@@ -774,7 +774,10 @@ public sealed class SheetValidationForm : RadForm
                         if (!strType.Trim().EndsWith(ErrorMark))
                         {
                             strType += CHK010V44(MyrowIdx, i, j, strValue);
-                            strType += CheckMaxLength(MyrowIdx, i, j, strValue);
+                            if (!strType.Trim().EndsWith(ErrorMark))
+                            {
+                                strType += CheckMaxLength(MyrowIdx, i, j, strValue);
+                            }
                         }
                     }
                     else if (j == 4)
