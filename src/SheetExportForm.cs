@@ -95,8 +95,8 @@ public sealed class SheetExportForm : RadForm
         for (int iSheet = 0; iSheet < mySheet.Sheets.Count; iSheet++)
         {
             string SheetName = CellValueHelper.CStr(mySheet.Sheets[iSheet].SheetName);
-            // ELK18A leaves the list empty, so the chosen sheet is also matched on the type, which
-            // is its name in any case.
+            // ELK18A leaves the list empty, so the sheet is also matched on the type, which the
+            // caller passes as the chosen sheet's name. Case is ignored for the type.
             if (SheetName == cmbSheetName.Text || SheetName.ToUpper() == Type.ToUpper())
             {
                 FndSheet = true;
