@@ -25,11 +25,6 @@ public static class CellValueHelper
         return ToText(value);
     }
 
-    public static string fr(object value)
-    {
-        return ToText(value);
-    }
-
     /// <summary>
     /// True for null, DBNull and text that is only white space.
     /// </summary>
@@ -39,11 +34,6 @@ public static class CellValueHelper
     }
 
     public static bool Empty(object value)
-    {
-        return IsEmpty(value);
-    }
-
-    public static bool fj(object value)
     {
         return IsEmpty(value);
     }
@@ -66,11 +56,6 @@ public static class CellValueHelper
         return ToDate(value);
     }
 
-    public static DateTime fx(object value)
-    {
-        return ToDate(value);
-    }
-
     /// <summary>
     /// The number in the text, parsed in the current culture.
     /// </summary>
@@ -80,22 +65,12 @@ public static class CellValueHelper
         return double.TryParse(ToText(value), out result) ? result : 0d;
     }
 
-    public static double fm(object value)
-    {
-        return VerifyNumber(value);
-    }
-
     /// <summary>
     /// The number cut toward zero, so "15.9" gives 15.
     /// </summary>
     public static int ToInt(object value)
     {
         return (int)VerifyNumber(value);
-    }
-
-    public static int fo(object value)
-    {
-        return ToInt(value);
     }
 
     public static bool CBol(object value)

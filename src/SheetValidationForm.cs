@@ -420,7 +420,7 @@ public sealed class SheetValidationForm : RadForm
                     radTreeView1.AllowDragDrop = true;
                     String strZ = cell;
                     string[] split = strZ.Split(new Char[] { '$' });
-                    fpSpread1.ActiveSheet.SetActiveCell(CellValueHelper.fo(split[0]), CellValueHelper.fo(split[1]), false);
+                    fpSpread1.ActiveSheet.SetActiveCell(CellValueHelper.ToInt(split[0]), CellValueHelper.ToInt(split[1]), false);
                     fpSpread1.ShowActiveCell(FarPoint.Win.Spread.VerticalPosition.Nearest, FarPoint.Win.Spread.HorizontalPosition.Nearest);
 
                 }
@@ -728,8 +728,8 @@ public sealed class SheetValidationForm : RadForm
             {
                 // i - i is always 0, so MyrowIdx takes the header text of column j on every row.
                 // The checks remove IndexMark from it and use the rest to start their messages.
-                MyrowIdx = CellValueHelper.fr(fpSpread1.ActiveSheet.Cells[i - i, j].Text);
-                string strValue = CellValueHelper.fr(fpSpread1.ActiveSheet.Cells[i, j].Value);
+                MyrowIdx = CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[i - i, j].Text);
+                string strValue = CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[i, j].Value);
 
                 if (sheetName.ToUpper() == PrimarySheetName)
                 {
@@ -745,7 +745,7 @@ public sealed class SheetValidationForm : RadForm
                         // when the previous check on the same cell did not return ErrorMark.
                         if (!strType.Trim().EndsWith(ErrorMark))
                         {
-                            if (!CellValueHelper.fj(strValue))
+                            if (!CellValueHelper.IsEmpty(strValue))
                             {
                                 strType += CHK010V44(MyrowIdx, i, j, strValue);
                                 if (!strType.Trim().EndsWith(ErrorMark))
@@ -810,7 +810,7 @@ public sealed class SheetValidationForm : RadForm
                         strType += CheckRequiredColumn1(i, j, strValue);
                         if (!strType.Trim().EndsWith(ErrorMark))
                         {
-                            if (!CellValueHelper.fj(strValue))
+                            if (!CellValueHelper.IsEmpty(strValue))
                             {
                                 strType += CHK010V44(MyrowIdx, i, j, strValue);
                                 if (!strType.Trim().EndsWith(ErrorMark))
@@ -829,7 +829,7 @@ public sealed class SheetValidationForm : RadForm
                         strType += CheckRequiredSecondaryColumn2(i, j, strValue);
                         if (!strType.Trim().EndsWith(ErrorMark))
                         {
-                            if (!CellValueHelper.fj(strValue))
+                            if (!CellValueHelper.IsEmpty(strValue))
                             {
                                 strType += CheckMaxLength(MyrowIdx, i, j, strValue);
                                 strType += CheckAllowedValue(MyrowIdx, i, j, strValue);
@@ -842,7 +842,7 @@ public sealed class SheetValidationForm : RadForm
                     }
                     else if (j == 3)
                     {
-                        if (!CellValueHelper.fj(strValue))
+                        if (!CellValueHelper.IsEmpty(strValue))
                         {
                             strType += CheckNumericRange(i, j, strValue);
                             if (!strType.Trim().EndsWith(ErrorMark))
@@ -861,7 +861,7 @@ public sealed class SheetValidationForm : RadForm
                     }
                     else if (j == 4)
                     {
-                        if (!CellValueHelper.fj(strValue))
+                        if (!CellValueHelper.IsEmpty(strValue))
                         {
                             strType += CheckMaxLength(MyrowIdx, i, j, strValue);
                             if (!strType.Trim().EndsWith(ErrorMark))
@@ -876,7 +876,7 @@ public sealed class SheetValidationForm : RadForm
                     }
                     else if (j == 5)
                     {
-                        if (!CellValueHelper.fj(strValue))
+                        if (!CellValueHelper.IsEmpty(strValue))
                         {
                             strType += CHK01V44(MyrowIdx, i, j, strValue);
                             if (!strType.Trim().EndsWith(ErrorMark))
@@ -891,7 +891,7 @@ public sealed class SheetValidationForm : RadForm
                     }
                     else if (j == 6)
                     {
-                        if (!CellValueHelper.fj(strValue))
+                        if (!CellValueHelper.IsEmpty(strValue))
                         {
                             strType += CheckSingleFlag(MyrowIdx, i, j, strValue);
                         }
@@ -902,9 +902,9 @@ public sealed class SheetValidationForm : RadForm
                     }
                     else if (j == 8)
                     {
-                        if (!CellValueHelper.fj(strValue))
+                        if (!CellValueHelper.IsEmpty(strValue))
                         {
-                            string strUpper = CellValueHelper.fr(strValue).Trim().ToUpper();
+                            string strUpper = CellValueHelper.ToText(strValue).Trim().ToUpper();
                             // Three codes are accepted in any case and written back to the cell in
                             // upper case. Anything else is an error.
                             if (strUpper == StringDecoder.DecodeString(-72739166) || strUpper == StringDecoder.DecodeString(-72739142) || strUpper == StringDecoder.DecodeString(-72739150))
@@ -924,7 +924,7 @@ public sealed class SheetValidationForm : RadForm
                     }
                     else if (j == 7 || j == 9 || j == 10 || j == 11 || j == 12)
                     {
-                        if (!CellValueHelper.fj(strValue))
+                        if (!CellValueHelper.IsEmpty(strValue))
                         {
                             strType += CheckDateOrder(i, j, strValue);
                         }
@@ -938,10 +938,10 @@ public sealed class SheetValidationForm : RadForm
                         // Column 13 on the secondary sheet depends on column 11. When column 11
                         // has a value, column 13 must hold one of five codes, written back in
                         // upper case. When column 11 has none, column 13 must be left blank.
-                        if (!CellValueHelper.fj(CellValueHelper.fr(fpSpread1.ActiveSheet.Cells[i, 11].Value)))
+                        if (!CellValueHelper.IsEmpty(CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[i, 11].Value)))
                         {
-                            string strUpper = CellValueHelper.fr(strValue).Trim().ToUpper();
-                            if (CellValueHelper.fj(CellValueHelper.fr(strValue)))
+                            string strUpper = CellValueHelper.ToText(strValue).Trim().ToUpper();
+                            if (CellValueHelper.IsEmpty(CellValueHelper.ToText(strValue)))
                             {
                                 strType += SetCellError(i, j, StringDecoder.DecodeString(-72739258));
                             }
@@ -957,7 +957,7 @@ public sealed class SheetValidationForm : RadForm
                         }
                         else
                         {
-                            if (!CellValueHelper.fj(CellValueHelper.fr(strValue)))
+                            if (!CellValueHelper.IsEmpty(CellValueHelper.ToText(strValue)))
                             {
                                 strType += SetCellError(i, j, StringDecoder.DecodeString(-72738954));
                             }
@@ -973,7 +973,7 @@ public sealed class SheetValidationForm : RadForm
                     strType += CheckRequiredColumn1(i, j, strValue);
                     if (!strType.Trim().EndsWith(ErrorMark))
                     {
-                        if (!CellValueHelper.fj(strValue))
+                        if (!CellValueHelper.IsEmpty(strValue))
                         {
                             strType += CHK001V44(i, j, strValue);
                             if (!strType.Trim().EndsWith(ErrorMark))
@@ -1003,11 +1003,11 @@ public sealed class SheetValidationForm : RadForm
                     // Once one fixed text is removed, the sheet name must parse as a date, because
                     // DateTime.Parse throws FormatException otherwise. The day column is checked
                     // against the month of that date.
-                    DateTime sheetDate = DateTime.Parse(CellValueHelper.fr(fpSpread1.ActiveSheet.SheetName.Replace(StringDecoder.DecodeString(-72739018), string.Empty)));
+                    DateTime sheetDate = DateTime.Parse(CellValueHelper.ToText(fpSpread1.ActiveSheet.SheetName.Replace(StringDecoder.DecodeString(-72739018), string.Empty)));
                     int iDays = GetDaysInMonth(sheetDate.Month, sheetDate.Year);
                     // Accepted days run from 0 to the length of the month. For a sheet dated
                     // February 2024 that is 0 to 29.
-                    if ((CellValueHelper.fo(strValue) >= 0) && CellValueHelper.fo(strValue) <= iDays)
+                    if ((CellValueHelper.ToInt(strValue) >= 0) && CellValueHelper.ToInt(strValue) <= iDays)
                     {
                         if (fpSpread1.ActiveSheet.Cells[i, j].Note != string.Empty)
                         {
@@ -1030,7 +1030,7 @@ public sealed class SheetValidationForm : RadForm
                 }
                 else if (j == 18 || j == 20 || j == 21 || j == 22 || j == 23)
                 {
-                    if (!CellValueHelper.fj(strValue))
+                    if (!CellValueHelper.IsEmpty(strValue))
                     {
                         strType += CheckDateOrder(i, j, strValue);
                     }
@@ -1043,7 +1043,7 @@ public sealed class SheetValidationForm : RadForm
                 {
                     // Reached for columns with no rule on a non-template sheet. The message
                     // appears once per data row whenever the header text is set.
-                    if (!CellValueHelper.fj(MyrowIdx))
+                    if (!CellValueHelper.IsEmpty(MyrowIdx))
                     {
                         MessageBox.Show(MyrowIdx + StringDecoder.DecodeString(-72740609), RegistrationState.ConfigKeyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -1114,7 +1114,7 @@ public sealed class SheetValidationForm : RadForm
         // this row, so any count above 1 means a duplicate key. Every key rescans the whole sheet:
         // 2,000 rows means about 4 million cell reads.
         string sComputedValue = Computingsheet1(strValue);
-        if (CellValueHelper.fo(sComputedValue) > 1)
+        if (CellValueHelper.ToInt(sComputedValue) > 1)
         {
             return SetCellError(irow, icol, StringDecoder.DecodeString(-72739124));
         }
@@ -1135,14 +1135,14 @@ public sealed class SheetValidationForm : RadForm
     }
 
     /// <summary>
-    /// Reads the displayed text and stops at the first column for which CellValueHelper.fj is
+    /// Reads the displayed text and stops at the first column for which CellValueHelper.IsEmpty is
     /// false.
     /// </summary>
     private bool AreCellsEmpty(int irow, params int[] columns)
     {
         foreach (int col in columns)
         {
-            if (!CellValueHelper.fj(fpSpread1.ActiveSheet.Cells[irow, col].Text))
+            if (!CellValueHelper.IsEmpty(fpSpread1.ActiveSheet.Cells[irow, col].Text))
             {
                 return false;
             }
@@ -1254,7 +1254,7 @@ public sealed class SheetValidationForm : RadForm
                 CellMatching(irow, icol, strValue);
             }
         }
-        else if (!CellValueHelper.fj(strValue))
+        else if (!CellValueHelper.IsEmpty(strValue))
         {
             return SetCellError(irow, icol, StringDecoder.DecodeString(-72740167));
         }
@@ -1282,7 +1282,7 @@ public sealed class SheetValidationForm : RadForm
         string errMsg = IdxValue.Replace(IndexMark, string.Empty) + StringDecoder.DecodeString(-72739869);
         // The value passes when it does not start with the first fixed prefix, or when it does
         // start with the second.
-        if (!CellValueHelper.fr(strValue).StartsWith(StringDecoder.DecodeString(-72739883)) || CellValueHelper.fr(strValue).StartsWith(StringDecoder.DecodeString(-72730860)))
+        if (!CellValueHelper.ToText(strValue).StartsWith(StringDecoder.DecodeString(-72739883)) || CellValueHelper.ToText(strValue).StartsWith(StringDecoder.DecodeString(-72730860)))
         {
             CellMatching(irow, icol, strValue);
         }
@@ -1304,7 +1304,7 @@ public sealed class SheetValidationForm : RadForm
     {
         string strVar = IdxValue + StringDecoder.DecodeString(-72739924);
         // Two codes are accepted, compared in upper case.
-        if (CellValueHelper.fr(strValue).ToUpper() == StringDecoder.DecodeString(-72739991) || CellValueHelper.fr(strValue).ToUpper() == StringDecoder.DecodeString(-72739999))
+        if (CellValueHelper.ToText(strValue).ToUpper() == StringDecoder.DecodeString(-72739991) || CellValueHelper.ToText(strValue).ToUpper() == StringDecoder.DecodeString(-72739999))
         {
             CellMatching(irow, icol, strValue);
         }
@@ -1319,7 +1319,7 @@ public sealed class SheetValidationForm : RadForm
     {
         // Column 2 on the secondary sheet may be blank only when all the listed columns are blank
         // too.
-        if (CellValueHelper.fj(strValue))
+        if (CellValueHelper.IsEmpty(strValue))
         {
             if (AreCellsEmpty(irow, 0, 1, 3, 4, 16, 6, 7, 9, 10, 11, 12, 13))
             {
@@ -1341,15 +1341,15 @@ public sealed class SheetValidationForm : RadForm
     /// <summary>
     /// Scans rows 1 to NonEmptyRowCount - 1, the same range fillTreeView checks. A value found in
     /// rows 3 and 7 gives "2", so both rows get the note when each is checked. The count is
-    /// returned as text and read back through CellValueHelper.fo.
+    /// returned as text and read back through CellValueHelper.ToInt.
     /// </summary>
     private string Computingsheet1(string cellData)
     {
         int ii = 0;
         for (int j = 1; j < fpSpread1.ActiveSheet.NonEmptyRowCount; j++)
         {
-            string strCell = CellValueHelper.fr(fpSpread1.ActiveSheet.Cells[j, 0].Text);
-            if (cellData == strCell && !CellValueHelper.fj(cellData) && !CellValueHelper.fj(strCell))
+            string strCell = CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[j, 0].Text);
+            if (cellData == strCell && !CellValueHelper.IsEmpty(cellData) && !CellValueHelper.IsEmpty(strCell))
             {
                 ii += 1;
             }
@@ -1403,7 +1403,7 @@ public sealed class SheetValidationForm : RadForm
 
         // The upper bound is exclusive and negative values fail. With maxValue 9999999, 9999998
         // passes and 9999999 fails.
-        if (CellValueHelper.fm(strValue) >= 0d && CellValueHelper.fm(strValue) < maxValue)
+        if (CellValueHelper.VerifyNumber(strValue) >= 0d && CellValueHelper.VerifyNumber(strValue) < maxValue)
         {
             if (fpSpread1.ActiveSheet.Cells[irow, icol].Note != string.Empty)
             {
@@ -1425,10 +1425,10 @@ public sealed class SheetValidationForm : RadForm
 
     private bool IsEarlier(int irow, int firstCol, int secondCol)
     {
-        string strFirst = CellValueHelper.fr(fpSpread1.ActiveSheet.Cells[irow, firstCol].Value);
-        string strSecond = CellValueHelper.fr(fpSpread1.ActiveSheet.Cells[irow, secondCol].Value);
+        string strFirst = CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[irow, firstCol].Value);
+        string strSecond = CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[irow, secondCol].Value);
         // The comparison is strict, so two equal dates fail the order rule.
-        return CellValueHelper.fx(strFirst) < CellValueHelper.fx(strSecond);
+        return CellValueHelper.ToDate(strFirst) < CellValueHelper.ToDate(strSecond);
     }
 
     /// <summary>
@@ -1437,8 +1437,8 @@ public sealed class SheetValidationForm : RadForm
     /// </summary>
     private string CheckDateOrder(int irow, int icol, string strValue)
     {
-        DateTime dtValue = CellValueHelper.fx(strValue);
-        if (dtValue > CellValueHelper.fx(StringDecoder.DecodeString(-72741723)))
+        DateTime dtValue = CellValueHelper.ToDate(strValue);
+        if (dtValue > CellValueHelper.ToDate(StringDecoder.DecodeString(-72741723)))
         {
             DateTime parsed;
             string strStartMsg = StringDecoder.DecodeString(-72741708);
@@ -1530,7 +1530,7 @@ public sealed class SheetValidationForm : RadForm
             }
             return PassMark;
         }
-        if (dtValue != CellValueHelper.fx(StringDecoder.DecodeString(-72741403)))
+        if (dtValue != CellValueHelper.ToDate(StringDecoder.DecodeString(-72741403)))
         {
             fpSpread1.ActiveSheet.Cells[irow, icol].Note = StringDecoder.DecodeString(-72741388);
             ErrorTreeNode(irow, icol, StringDecoder.DecodeString(-72741462));
@@ -1540,7 +1540,7 @@ public sealed class SheetValidationForm : RadForm
     }
 
     /// <summary>
-    /// A value passes if double.TryParse accepts it, or if CellValueHelper.fj is true for it.
+    /// A value passes if double.TryParse accepts it, or if CellValueHelper.IsEmpty is true for it.
     /// TryParse follows the current culture's decimal and group separators.
     /// </summary>
     private string DEPTCHKV44(string IdxValue, int irow, int icol, string strValue)
@@ -1553,11 +1553,11 @@ public sealed class SheetValidationForm : RadForm
             CellMatching(irow, icol, strValue);
             return PassMark;
         }
-        if (!CellValueHelper.fj(strValue))
+        if (!CellValueHelper.IsEmpty(strValue))
         {
             // If the cell already has a note from an earlier check in this pass, that note is kept
             // and listed again instead of this method's message.
-            if (CellValueHelper.fj(fpSpread1.ActiveSheet.Cells[irow, icol].Note))
+            if (CellValueHelper.IsEmpty(fpSpread1.ActiveSheet.Cells[irow, icol].Note))
             {
                 return SetCellError(irow, icol, strTemp);
             }
@@ -1819,7 +1819,7 @@ public sealed class SheetValidationForm : RadForm
     {
         // A blank key passes only when every listed column in the row is also blank according to
         // AreCellsEmpty, so a wholly empty row passes.
-        if (CellValueHelper.fj(strValue))
+        if (CellValueHelper.IsEmpty(strValue))
         {
             bool rowEmpty;
             if (GetSelectedSheet().ToUpper() == PrimarySheetName)
@@ -1846,7 +1846,7 @@ public sealed class SheetValidationForm : RadForm
 
     private string CheckRequiredColumn1(int irow, int icol, string strValue)
     {
-        if (CellValueHelper.fj(strValue))
+        if (CellValueHelper.IsEmpty(strValue))
         {
             bool rowEmpty;
             if (GetSelectedSheet().ToUpper() == PrimarySheetName)
@@ -1897,7 +1897,7 @@ public sealed class SheetValidationForm : RadForm
     /// </summary>
     private string CheckRequiredInRow(int irow, int icol, string strValue, string strMessage, params int[] otherColumns)
     {
-        if (CellValueHelper.fj(strValue))
+        if (CellValueHelper.IsEmpty(strValue))
         {
             if (AreCellsEmpty(irow, otherColumns))
             {

@@ -16,16 +16,16 @@ public class CellValueHelperTests
     {
         Assert.True(CellValueHelper.Empty(" \t"));
         Assert.True(CellValueHelper.IsEmpty(DBNull.Value));
-        Assert.False(CellValueHelper.fj("0"));
+        Assert.False(CellValueHelper.IsEmpty("0"));
     }
 
     [Fact]
     public void NumbersFallBackToZeroAndWholeNumbersCutTowardZero()
     {
         Assert.Equal(12.9, CellValueHelper.VerifyNumber(12.9.ToString()));
-        Assert.Equal(0d, CellValueHelper.fm("abc"));
+        Assert.Equal(0d, CellValueHelper.VerifyNumber("abc"));
         Assert.Equal(-12, CellValueHelper.ToInt((-12.9).ToString()));
-        Assert.Equal(0, CellValueHelper.fo(string.Empty));
+        Assert.Equal(0, CellValueHelper.ToInt(string.Empty));
     }
 
     [Fact]
@@ -34,7 +34,7 @@ public class CellValueHelperTests
         DateTime date = new DateTime(2024, 2, 29);
         Assert.Equal(date, CellValueHelper.CDte(date));
         Assert.Equal(date, CellValueHelper.ToDate(date.ToString()));
-        Assert.Equal(DateTime.MinValue, CellValueHelper.fx("31 Febtember"));
+        Assert.Equal(DateTime.MinValue, CellValueHelper.ToDate("31 Febtember"));
     }
 
     [Fact]
