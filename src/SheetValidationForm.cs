@@ -418,8 +418,7 @@ public sealed class SheetValidationForm : RadForm
                 {
                     String cell = e.Node.Tag.ToString();
                     radTreeView1.AllowDragDrop = true;
-                    String strZ = cell;
-                    string[] split = strZ.Split(new Char[] { '$' });
+                    string[] split = cell.Split(new Char[] { '$' });
                     fpSpread1.ActiveSheet.SetActiveCell(CellValueHelper.ToInt(split[0]), CellValueHelper.ToInt(split[1]), false);
                     fpSpread1.ShowActiveCell(FarPoint.Win.Spread.VerticalPosition.Nearest, FarPoint.Win.Spread.HorizontalPosition.Nearest);
 
@@ -427,16 +426,16 @@ public sealed class SheetValidationForm : RadForm
             }
         };
         this.radTreeView1.MouseEnter += new System.EventHandler(this.radTreeView1_MouseEnter);
-        ((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))).ShowLines = true;
-        ((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))).ShowRootLines = false;
-        ((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))).TreeIndent = 10;
-        ((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))).NodeSpacing = -1;
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).ShowLines = true;
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).ShowRootLines = false;
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).TreeIndent = 10;
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).NodeSpacing = -1;
 
-        ((( Telerik.WinControls.UI.LightVisualElement)((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))))).Image = ImageResources.GetPrimaryBitmap();
-        ((( Telerik.WinControls.UI.LightVisualElement)((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))))).ImageLayout = System.Windows.Forms.ImageLayout.None;
-        ((( Telerik.WinControls.UI.LightVisualElement)((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))))).ImageAlignment = System.Drawing.ContentAlignment.MiddleLeft;
-        ((( Telerik.WinControls.RadItem)((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))))).Text = "";
-        ((( Telerik.WinControls.VisualElement)((( Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0)))))).Font = new System.Drawing.Font(StringDecoder.DecodeString(-72730415), 8.25F);
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).Image = ImageResources.GetPrimaryBitmap();
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).ImageLayout = System.Windows.Forms.ImageLayout.None;
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).ImageAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).Text = "";
+        ((Telerik.WinControls.UI.RadTreeViewElement)(this.radTreeView1.GetChildAt(0))).Font = new System.Drawing.Font(StringDecoder.DecodeString(-72730415), 8.25F);
         // 
         // label1
         // 
@@ -593,8 +592,7 @@ public sealed class SheetValidationForm : RadForm
                 }
             }
 
-            InputMap input = new InputMap();
-            input = fpSpread1.GetInputMap(InputMapMode.WhenFocused);
+            InputMap input = fpSpread1.GetInputMap(InputMapMode.WhenFocused);
             // Enter moves right instead of down, both when the grid has focus and when one of its
             // child controls does.
             input.Put(new Keystroke(Keys.Return, Keys.None), SpreadActions.MoveToNextColumn);
@@ -726,9 +724,9 @@ public sealed class SheetValidationForm : RadForm
             // with no branch for the sheet fall through to the final else.
             for (int j = 0; j <= fpSpread1.ActiveSheet.NonEmptyColumnCount; j++)
             {
-                // i - i is always 0, so MyrowIdx takes the header text of column j on every row.
-                // The checks remove IndexMark from it and use the rest to start their messages.
-                MyrowIdx = CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[i - i, j].Text);
+                // MyrowIdx takes the header text of column j on every row. The checks remove
+                // IndexMark from it and use the rest to start their messages.
+                MyrowIdx = CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[0, j].Text);
                 string strValue = CellValueHelper.ToText(fpSpread1.ActiveSheet.Cells[i, j].Value);
 
                 if (sheetName.ToUpper() == PrimarySheetName)
@@ -1110,10 +1108,10 @@ public sealed class SheetValidationForm : RadForm
             return ErrorMark;
         }
 
-        // Computingsheet1 counts the data rows whose column 0 text equals this value, including
+        // CountKeyRows counts the data rows whose column 0 text equals this value, including
         // this row, so any count above 1 means a duplicate key. Every key rescans the whole sheet:
         // 2,000 rows means about 4 million cell reads.
-        string sComputedValue = Computingsheet1(strValue);
+        string sComputedValue = CountKeyRows(strValue);
         if (CellValueHelper.ToInt(sComputedValue) > 1)
         {
             return SetCellError(irow, icol, StringDecoder.DecodeString(-72739124));
@@ -1343,7 +1341,7 @@ public sealed class SheetValidationForm : RadForm
     /// rows 3 and 7 gives "2", so both rows get the note when each is checked. The count is
     /// returned as text and read back through CellValueHelper.ToInt.
     /// </summary>
-    private string Computingsheet1(string cellData)
+    private string CountKeyRows(string cellData)
     {
         int ii = 0;
         for (int j = 1; j < fpSpread1.ActiveSheet.NonEmptyRowCount; j++)
@@ -1762,10 +1760,10 @@ public sealed class SheetValidationForm : RadForm
 
     private void fpSpread1_KeyUp(object sender, KeyEventArgs e)
     {
-        // 46 is the Delete key code. Delete clears every selected cell, or the active cell when
-        // nothing is selected. The first fixed sheet is never cleared, the second fixed sheet only
-        // past row 5 and column 1, and other sheets everywhere except the header row.
-        if (e.KeyValue == 46)
+        // Delete clears every selected cell, or the active cell when nothing is selected. The
+        // first fixed sheet is never cleared, the second fixed sheet only past row 5 and column 1,
+        // and other sheets everywhere except the header row.
+        if (e.KeyCode == Keys.Delete)
         {
 
             CellRange r = fpSpread1.ActiveSheet.GetSelection(0);
