@@ -73,11 +73,6 @@ public static class CellValueHelper
         return (int)VerifyNumber(value);
     }
 
-    public static bool CBol(object value)
-    {
-        return Convert.ToBoolean(value);
-    }
-
     /// <summary>
     /// The same text always gives the same result, so it can name a setting.
     /// </summary>

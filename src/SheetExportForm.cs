@@ -207,7 +207,7 @@ public sealed class SheetExportForm : RadForm
 
                 // When the path box is hidden, nothing is written and the loop goes on to the next
                 // sheet.
-                if (CellValueHelper.CBol(txtPath.Visible))
+                if (txtPath.Visible)
                 {
                     // Passing false overwrites any existing file at the path instead of appending
                     // to it.
@@ -242,7 +242,7 @@ public sealed class SheetExportForm : RadForm
         // This point is reached only when no sheet matched or nothing was written.
         radProgressBar1.Visible = false;
         Application.DoEvents();
-        if (!CellValueHelper.CBol(FndSheet))
+        if (!FndSheet)
         {
             MessageBox.Show(cmbSheetName.Text.ToString() + " sheet not found", RegistrationState.ConfigKeyName, MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
         }
@@ -252,7 +252,7 @@ public sealed class SheetExportForm : RadForm
     /// ELK18A leaves the list empty. Other types show only the name passed to SetSelectedName, and
     /// the list is locked so that name cannot change.
     /// </summary>
-    private void FrmViewFile_Load(object sender, EventArgs e)
+    private void SheetExportForm_Load(object sender, EventArgs e)
     {
         if (Type.ToUpper() == "ELK18A" )
         {
@@ -428,7 +428,7 @@ public sealed class SheetExportForm : RadForm
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "Export Support File";
         this.ThemeName = "ControlDefault";
-        this.Load += new System.EventHandler(this.FrmViewFile_Load);
+        this.Load += new System.EventHandler(this.SheetExportForm_Load);
         ((System.ComponentModel.ISupportInitialize)(this.lblSheet)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.lblFilePath)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.txtPath)).EndInit();
