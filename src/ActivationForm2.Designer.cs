@@ -84,14 +84,14 @@ public sealed partial class ActivationForm2
         this.lnkWebsite.TabIndex = 0;
         this.lnkWebsite.TabStop = true;
         this.lnkWebsite.Text = StringDecoder.DecodeString(-72729910);
-        this.lnkWebsite.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnFirstLinkClicked);
+        this.lnkWebsite.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnWebsiteLinkClicked);
         this.lnkEmail.Location = new System.Drawing.Point(96, 68);
         this.lnkEmail.Name = "lnkEmail";
         this.lnkEmail.Size = new System.Drawing.Size(278, 20);
         this.lnkEmail.TabIndex = 1;
         this.lnkEmail.TabStop = true;
         this.lnkEmail.Text = StringDecoder.DecodeString(-72729940);
-        this.lnkEmail.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnSecondLinkClicked);
+        this.lnkEmail.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnEmailLinkClicked);
         // 
         // lblEmailSupport, lblRegMsg, btnRegister and btnOK
         // 

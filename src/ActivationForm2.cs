@@ -36,7 +36,7 @@ partial class ActivationForm2 : RadForm
         Close();
     }
 
-    void OnFirstLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    void OnWebsiteLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         // A failed launch is swallowed, so the dialog stays open with no message.
         try
@@ -48,7 +48,7 @@ partial class ActivationForm2 : RadForm
         }
     }
 
-    void OnSecondLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    void OnEmailLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         try
         {
